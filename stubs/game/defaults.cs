@@ -1,0 +1,24 @@
+// Stand-in for the game's own preference script, game/defaults.cs: one line for each
+// preference that the settings program reads, in the "$name = "value";" form.
+$pref::Video::fullScreen = "1";
+$pref::Video::resolution = "1024 768 32";
+$pref::Video::detailLevel = "Medium";
+$pref::Video::reflections = "1";
+$pref::Video::secondaryReflections = "0";
+$pref::Video::RainCollision = "1";
+$pref::Video::WindEffectPrecip = "1";
+$pref::Video::playerShadows = "1";
+$pref::Video::NPCShadows = "1";
+$pref::Video::BGCharShadows = "0";
+$pref::Video::messageFontSize = "Medium";
+$pref::Video::messageFont = "messageHudMediumMessageProfile";
+$pref::Video::topicFont = "GuiMediumTopicTextProfile";
+$pref::Video::topicHighlightFont = "GuiMediumHighlightTopicTextProfile";
+$pref::Video::subtitleFont = "GuiMediumSubtitleTextProfile";
+$pref::Audio::masterVolume = "0.8";
+$pref::Audio::channelVolume1 = "0.7";
+$pref::Audio::channelVolume3 = "0.9";
+$pref::Audio::channelVolume4 = "1";
+$pref::Audio::narrator = "1";
+$pref::Audio::dialogueText = "1";
+$pref::Audio::shortNarrations = "1";
