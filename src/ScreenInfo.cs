@@ -48,7 +48,7 @@ namespace TSL.ConfigTool
 
             // The same DEVMODE is reused for every mode. The loop ends when EnumDisplaySettings
             // returns 0.
-            for (int idx = 1; NativeFunctions.EnumDisplaySettings(null, idx, ref dm) != 0; idx++)
+            for (int idx = 0; NativeFunctions.EnumDisplaySettings(null, idx, ref dm) != 0; idx++)
                 ProcessDisplayMode(ref dm, false);
         }
 

@@ -31,6 +31,7 @@ namespace TSL.ConfigTool.Controls
             // configuration.
             this.narratorVoiceChk.Checked = this.configMan.PlayNarratorVoice;
             this.dialogueSubtitlesChk.Checked = this.configMan.ShowDialogueSubtitles;
+            this.shortNarrationsChk.Checked = this.configMan.UseShortNarrations;
         }
 
         /// <summary>
