@@ -266,9 +266,9 @@ namespace TSL.ConfigTool
             }
         }
         /// <summary>
-        /// Stored as a fraction, exposed as a percentage: "0.75" reads as 75. The cast truncates,
-        /// so "0.333" reads as 33. Parsing and formatting follow the current culture's decimal
-        /// separator.
+        /// Stored as a fraction, exposed as a percentage: "0.75" reads as 75. The getter rounds to
+        /// the nearest percent, so "0.333" reads as 33 and "0.29" as 29. Parsing and formatting
+        /// follow the current culture's decimal separator.
         /// </summary>
         public Int32 MasterVolumeLevel
         {
@@ -279,11 +279,11 @@ namespace TSL.ConfigTool
                     return 100;
                 Double volumeLevel = Convert.ToDouble(pref.Value);
                 volumeLevel = volumeLevel * 100;
-                return (Int32)(volumeLevel);
+                return (Int32)Math.Round(volumeLevel);
             }
             set
             {
-                Double volumeLevel = value / 100.0f;
+                Double volumeLevel = value / 100.0;
                 GamePreference pref = new GamePreference("$pref::Audio::masterVolume", volumeLevel.ToString());
                 configMan.SetPreference(pref);
             }
@@ -300,11 +300,11 @@ namespace TSL.ConfigTool
                     return 100;
                 Double volumeLevel = Convert.ToDouble(pref.Value);
                 volumeLevel = volumeLevel * 100;
-                return (Int32)(volumeLevel);
+                return (Int32)Math.Round(volumeLevel);
             }
             set
             {
-                Double volumeLevel = value / 100.0f;
+                Double volumeLevel = value / 100.0;
                 GamePreference pref = new GamePreference("$pref::Audio::channelVolume1", volumeLevel.ToString());
                 configMan.SetPreference(pref);
             }
@@ -321,11 +321,11 @@ namespace TSL.ConfigTool
                     return 100;
                 Double volumeLevel = Convert.ToDouble(pref.Value);
                 volumeLevel = volumeLevel * 100;
-                return (Int32)(volumeLevel);
+                return (Int32)Math.Round(volumeLevel);
             }
             set
             {
-                Double volumeLevel = value / 100.0f;
+                Double volumeLevel = value / 100.0;
                 GamePreference pref = new GamePreference("$pref::Audio::channelVolume3", volumeLevel.ToString());
                 configMan.SetPreference(pref);
             }
@@ -342,11 +342,11 @@ namespace TSL.ConfigTool
                     return 100;
                 Double volumeLevel = Convert.ToDouble(pref.Value);
                 volumeLevel = volumeLevel * 100;
-                return (Int32)(volumeLevel);
+                return (Int32)Math.Round(volumeLevel);
             }
             set
             {
-                Double volumeLevel = value / 100.0f;
+                Double volumeLevel = value / 100.0;
                 GamePreference pref = new GamePreference("$pref::Audio::channelVolume4", volumeLevel.ToString());
                 configMan.SetPreference(pref);
             }

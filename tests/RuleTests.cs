@@ -135,9 +135,10 @@ namespace TSL.ConfigTool.Tests
             {
                 TSLConfiguration config = Load();
                 Assert.Equal(33, config.SfxVolumeLevel);
-                config.VoiceVolumeLevel = 25;
+                config.VoiceVolumeLevel = 29;
                 config.WriteConfiguration();
-                Assert.Contains("$pref::Audio::channelVolume4 = \"0.25\";", File.ReadAllText(folder.SettingsFile));
+                Assert.Contains("$pref::Audio::channelVolume4 = \"0.29\";", File.ReadAllText(folder.SettingsFile));
+                Assert.Equal(29, Load().VoiceVolumeLevel);
             }
         }
 
