@@ -27,11 +27,12 @@ namespace TSL.ConfigTool
                 gameDirectory = Directory.GetCurrentDirectory() + Path.DirectorySeparatorChar + "game" + Path.DirectorySeparatorChar;
             else if (TGEKey != null && TGEKey.GetValue("InstallDir") != null)
             {
-                // InstallDir is joined to "game" with no separator added, so it only matches when
-                // the stored path already ends in one.
-                if (Directory.Exists(TGEKey.GetValue("InstallDir").ToString() + "game"))
-                    gameDirectory = TGEKey.GetValue("InstallDir").ToString() + "game" + Path.DirectorySeparatorChar;
+                // Path.Combine adds the separator when InstallDir does not end in one.
+                if (Directory.Exists(Path.Combine(TGEKey.GetValue("InstallDir").ToString(), "game")))
+                    gameDirectory = Path.Combine(TGEKey.GetValue("InstallDir").ToString(), "game") + Path.DirectorySeparatorChar;
             }
+            if (TGEKey != null)
+                TGEKey.Close();
 
             if (gameDirectory == "")
             {
@@ -67,9 +68,8 @@ namespace TSL.ConfigTool
         }
 
         /// <summary>
-        /// Only trimmed lines starting with '$' are parsed. A duplicate name or a line the parser
-        /// rejects throws into the empty catch, which ends reading at that line. Entries already
-        /// added are kept.
+        /// Only trimmed lines starting with '$' are parsed. A line the parser rejects is skipped,
+        /// and a name read again takes its later value, as in the game's own script.
         /// </summary>
         private void LoadConfigurationFile(String fileName)
         {
@@ -97,12 +97,20 @@ namespace TSL.ConfigTool
                     if (curLine[0] != '$')
                         continue;
 
-                    GamePreference curPref = new GamePreference(curLine);
-                    prefTable.Add(curPref.Name, curPref);
+                    GamePreference curPref;
+                    try
+                    {
+                        curPref = new GamePreference(curLine);
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                        continue;
+                    }
+                    prefTable[curPref.Name] = curPref;
                     // Both tables hold the same object. SetPreference swaps in a new object, so
                     // the snapshot keeps the old value. Changing Value on an object returned by
                     // GetPreference would change the snapshot too.
-                    originalPrefs.Add(curPref.Name, curPref);
+                    originalPrefs[curPref.Name] = curPref;
                 }
             }
             catch

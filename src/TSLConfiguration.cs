@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace TSL.ConfigTool
 {
@@ -267,8 +268,8 @@ namespace TSL.ConfigTool
         }
         /// <summary>
         /// Stored as a fraction, exposed as a percentage: "0.75" reads as 75. The getter rounds to
-        /// the nearest percent, so "0.333" reads as 33 and "0.29" as 29. Parsing and formatting
-        /// follow the current culture's decimal separator.
+        /// the nearest percent, so "0.333" reads as 33 and "0.29" as 29. The fraction is read and
+        /// written with a '.' decimal point, whatever the current culture.
         /// </summary>
         public Int32 MasterVolumeLevel
         {
@@ -277,14 +278,14 @@ namespace TSL.ConfigTool
                 GamePreference pref = configMan.GetPreference("$pref::Audio::masterVolume");
                 if (pref == null)
                     return 100;
-                Double volumeLevel = Convert.ToDouble(pref.Value);
+                Double volumeLevel = Convert.ToDouble(pref.Value, CultureInfo.InvariantCulture);
                 volumeLevel = volumeLevel * 100;
                 return (Int32)Math.Round(volumeLevel);
             }
             set
             {
                 Double volumeLevel = value / 100.0;
-                GamePreference pref = new GamePreference("$pref::Audio::masterVolume", volumeLevel.ToString());
+                GamePreference pref = new GamePreference("$pref::Audio::masterVolume", volumeLevel.ToString(CultureInfo.InvariantCulture));
                 configMan.SetPreference(pref);
             }
         }
@@ -298,14 +299,14 @@ namespace TSL.ConfigTool
                 GamePreference pref = configMan.GetPreference("$pref::Audio::channelVolume1");
                 if (pref == null)
                     return 100;
-                Double volumeLevel = Convert.ToDouble(pref.Value);
+                Double volumeLevel = Convert.ToDouble(pref.Value, CultureInfo.InvariantCulture);
                 volumeLevel = volumeLevel * 100;
                 return (Int32)Math.Round(volumeLevel);
             }
             set
             {
                 Double volumeLevel = value / 100.0;
-                GamePreference pref = new GamePreference("$pref::Audio::channelVolume1", volumeLevel.ToString());
+                GamePreference pref = new GamePreference("$pref::Audio::channelVolume1", volumeLevel.ToString(CultureInfo.InvariantCulture));
                 configMan.SetPreference(pref);
             }
         }
@@ -319,14 +320,14 @@ namespace TSL.ConfigTool
                 GamePreference pref = configMan.GetPreference("$pref::Audio::channelVolume3");
                 if (pref == null)
                     return 100;
-                Double volumeLevel = Convert.ToDouble(pref.Value);
+                Double volumeLevel = Convert.ToDouble(pref.Value, CultureInfo.InvariantCulture);
                 volumeLevel = volumeLevel * 100;
                 return (Int32)Math.Round(volumeLevel);
             }
             set
             {
                 Double volumeLevel = value / 100.0;
-                GamePreference pref = new GamePreference("$pref::Audio::channelVolume3", volumeLevel.ToString());
+                GamePreference pref = new GamePreference("$pref::Audio::channelVolume3", volumeLevel.ToString(CultureInfo.InvariantCulture));
                 configMan.SetPreference(pref);
             }
         }
@@ -340,14 +341,14 @@ namespace TSL.ConfigTool
                 GamePreference pref = configMan.GetPreference("$pref::Audio::channelVolume4");
                 if (pref == null)
                     return 100;
-                Double volumeLevel = Convert.ToDouble(pref.Value);
+                Double volumeLevel = Convert.ToDouble(pref.Value, CultureInfo.InvariantCulture);
                 volumeLevel = volumeLevel * 100;
                 return (Int32)Math.Round(volumeLevel);
             }
             set
             {
                 Double volumeLevel = value / 100.0;
-                GamePreference pref = new GamePreference("$pref::Audio::channelVolume4", volumeLevel.ToString());
+                GamePreference pref = new GamePreference("$pref::Audio::channelVolume4", volumeLevel.ToString(CultureInfo.InvariantCulture));
                 configMan.SetPreference(pref);
             }
         }

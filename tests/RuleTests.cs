@@ -1,7 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using TSL.ConfigTool.Forms;
 using Xunit;
 
@@ -49,15 +52,38 @@ namespace TSL.ConfigTool.Tests
         }
 
         [Theory]
-        [InlineData("$pref::Video::detailLevel = \"High\";")]
-        [InlineData("$pref::Video::broken")]
-        public void ReadingStopsAtADuplicateOrUnparsableLine(String badLine)
+        [InlineData("$pref::Video::detailLevel = \"High\";", "High")]
+        [InlineData("$pref::Video::broken", "Low")]
+        public void ReadingGoesOnPastADuplicateOrUnparsableLine(String badLine, String detailLevel)
         {
             using (new GameFolder("settings.cs", "// comment\n$pref::Video::detailLevel = \"Low\";\n" + badLine + "\n$pref::Video::fullScreen = \"1\";\n"))
             {
                 TSLConfiguration config = Load();
-                Assert.Equal("Low", config.DetailLevel);
-                Assert.False(config.FullscreenMode);
+                Assert.Equal(detailLevel, config.DetailLevel);
+                Assert.True(config.FullscreenMode);
+            }
+        }
+
+        [Fact]
+        public void InstallDirIsJoinedToGameWithoutAGameFolderHere()
+        {
+            using (GameFolder folder = new GameFolder("settings.cs", "$pref::Video::detailLevel = \"Medium\";\n"))
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Phoenix Online\The Silver Lining"))
+            {
+                Object installDir = key.GetValue("InstallDir");
+                key.SetValue("InstallDir", folder.Root.TrimEnd(Path.DirectorySeparatorChar));
+                Directory.SetCurrentDirectory(Path.Combine(folder.Root, "game"));
+                try
+                {
+                    Assert.Equal("Medium", Load().DetailLevel);
+                }
+                finally
+                {
+                    if (installDir == null)
+                        key.DeleteValue("InstallDir");
+                    else
+                        key.SetValue("InstallDir", installDir);
+                }
             }
         }
 
@@ -131,14 +157,24 @@ namespace TSL.ConfigTool.Tests
         [Fact]
         public void VolumesAreFractionsShownAsPercent()
         {
-            using (GameFolder folder = new GameFolder("settings.cs", "$pref::Audio::channelVolume3 = \"0.333\";\n"))
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            // A culture with a decimal comma reads and writes the same fractions.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                TSLConfiguration config = Load();
-                Assert.Equal(33, config.SfxVolumeLevel);
-                config.VoiceVolumeLevel = 29;
-                config.WriteConfiguration();
-                Assert.Contains("$pref::Audio::channelVolume4 = \"0.29\";", File.ReadAllText(folder.SettingsFile));
-                Assert.Equal(29, Load().VoiceVolumeLevel);
+                using (GameFolder folder = new GameFolder("settings.cs", "$pref::Audio::channelVolume3 = \"0.333\";\n"))
+                {
+                    TSLConfiguration config = Load();
+                    Assert.Equal(33, config.SfxVolumeLevel);
+                    config.VoiceVolumeLevel = 29;
+                    config.WriteConfiguration();
+                    Assert.Contains("$pref::Audio::channelVolume4 = \"0.29\";", File.ReadAllText(folder.SettingsFile));
+                    Assert.Equal(29, Load().VoiceVolumeLevel);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
