@@ -488,7 +488,7 @@ namespace TSL.ConfigTool
         /// <summary>
         /// Passes through ConfigurationManager.PreferencesModified.
         /// </summary>
-        public Boolean PreferencedModified
+        public Boolean PreferencesModified
         {
             get
             {

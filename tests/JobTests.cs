@@ -143,9 +143,9 @@ namespace TSL.ConfigTool.Tests
             using (ConfigForm form = new ConfigForm())
             {
                 TSLConfiguration config = GameFolder.Field<TSLConfiguration>(form, "tslConfig");
-                Assert.False(config.PreferencedModified);
+                Assert.False(config.PreferencesModified);
                 GameFolder.Find<CheckBox>(form, "narratorVoiceChk").Checked = false;
-                Assert.True(config.PreferencedModified);
+                Assert.True(config.PreferencesModified);
                 GameFolder.Find<CheckBox>(form, "narratorVoiceChk").Checked = true;
 
                 form.Show();

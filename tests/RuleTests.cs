@@ -94,15 +94,15 @@ namespace TSL.ConfigTool.Tests
             {
                 TSLConfiguration config = Load();
                 config.DetailLevel = "Low";
-                Assert.False(config.PreferencedModified);
+                Assert.False(config.PreferencesModified);
                 config.FullscreenMode = false;
-                Assert.True(config.PreferencedModified);
+                Assert.True(config.PreferencesModified);
                 config.WriteConfiguration();
-                Assert.False(config.PreferencedModified);
+                Assert.False(config.PreferencesModified);
                 config.DetailLevel = "High";
-                Assert.True(config.PreferencedModified);
+                Assert.True(config.PreferencesModified);
                 config.WriteConfiguration();
-                Assert.False(config.PreferencedModified);
+                Assert.False(config.PreferencesModified);
                 Assert.Equal(new[] { "$pref::Video::detailLevel = \"High\";", "$pref::Video::fullScreen = \"0\";" },
                     File.ReadAllLines(folder.SettingsFile).OrderBy(l => l));
             }

@@ -162,7 +162,7 @@ namespace TSL.ConfigTool.Forms
         /// </summary>
         private Boolean ExitRequested()
         {
-            if (tslConfig.PreferencedModified)
+            if (tslConfig.PreferencesModified)
             {
                 DialogResult dr = MessageBox.Show("Configuration has unsaved changes.\n" +
                   "Are you sure you want to exit?", "Unsaved changes", 
