@@ -421,21 +421,21 @@ namespace TSL.ConfigTool.Controls
 			// detailLevelBox_SelectedIndexChanged, or picking a preset would land on Custom.
 			if  (primaryReflectionsChk.Checked && secondaryReflectionsChk.Checked &&
 				raindropSplashesChk.Checked && windEffectChk.Checked &&
-				windEffectChk.Checked && grahamsShadowChk.Checked && 
+				grahamsShadowChk.Checked && 
 				primaryShadowsChk.Checked && secondaryShadowsChk.Checked) 
 			{
 				detailLevelBox.SelectedIndex = 0;
 			} 
 			else if (primaryReflectionsChk.Checked && !secondaryReflectionsChk.Checked &&
 				raindropSplashesChk.Checked && windEffectChk.Checked &&
-				windEffectChk.Checked && grahamsShadowChk.Checked && 
+				grahamsShadowChk.Checked && 
 				primaryShadowsChk.Checked && !secondaryShadowsChk.Checked) 
 			{
 				detailLevelBox.SelectedIndex = 1;
 			} 
 			else if (primaryReflectionsChk.Checked && !secondaryReflectionsChk.Checked &&
 				raindropSplashesChk.Checked && windEffectChk.Checked &&
-				windEffectChk.Checked && grahamsShadowChk.Checked && 
+				grahamsShadowChk.Checked && 
 				!primaryShadowsChk.Checked && !secondaryShadowsChk.Checked) 
 			{
 				detailLevelBox.SelectedIndex = 2;
@@ -516,7 +516,6 @@ namespace TSL.ConfigTool.Controls
 				secondaryReflectionsChk.Checked = true;
 				raindropSplashesChk.Checked = true;
 				windEffectChk.Checked = true;
-				windEffectChk.Checked = true;
 				grahamsShadowChk.Checked = true;
 				primaryShadowsChk.Checked = true;
 				secondaryShadowsChk.Checked = true;
@@ -528,7 +527,6 @@ namespace TSL.ConfigTool.Controls
 				secondaryReflectionsChk.Checked = false;
 				raindropSplashesChk.Checked = true;
 				windEffectChk.Checked = true;
-				windEffectChk.Checked = true;
 				grahamsShadowChk.Checked = true;
 				primaryShadowsChk.Checked = true;
 				secondaryShadowsChk.Checked = false;
@@ -539,7 +537,6 @@ namespace TSL.ConfigTool.Controls
 				primaryReflectionsChk.Checked = true;
 				secondaryReflectionsChk.Checked = false;
 				raindropSplashesChk.Checked = true;
-				windEffectChk.Checked = true;
 				windEffectChk.Checked = true;
 				grahamsShadowChk.Checked = true;
 				primaryShadowsChk.Checked = false;
