@@ -24,7 +24,7 @@ namespace TSL.ConfigTool
             else
             {
                 int quoteIdx = rawLine.IndexOf('\"');
-                Value = rawLine.Substring(rawLine.IndexOf('\"') + 1, rawLine.Length - (quoteIdx + 3));
+                Value = rawLine.Substring(quoteIdx + 1, rawLine.Length - (quoteIdx + 3));
             }
         }
 
